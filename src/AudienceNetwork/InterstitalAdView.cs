@@ -1,0 +1,19 @@
+namespace AudienceNetwork
+{
+    /// <summary>
+    /// Internal callbacks carry the ad's uniqueId; the public callbacks below take no id.
+    /// </summary>
+    internal delegate void FBInterstitialAdBridgeExternalCallback(int uniqueId);
+    internal delegate void FBInterstitialAdBridgeErrorExternalCallback(int uniqueId, string error);
+
+    /// <summary>
+    /// The callback delegate for ad loaded callbacks.
+    /// </summary>
+    public delegate void FBInterstitialAdBridgeCallback();
+
+    /// <summary>
+    /// The callback delegate for ad loaded error callbacks.
+    /// </summary>
+    /// <param name="error">The error message.</param>
+    public delegate void FBInterstitialAdBridgeErrorCallback(string error);
+}

@@ -1,0 +1,17 @@
+namespace GoogleMobileAds.Common
+{
+    using System;
+    using GoogleMobileAds.Api;
+
+    /// <summary>
+    /// LoadAd returns nothing; its result arrives through one of the two events.
+    /// </summary>
+    public interface IAdLoaderClient 
+    {
+        event EventHandler<CustomNativeEventArgs> OnCustomNativeTemplateAdLoaded;
+
+        event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
+
+        void LoadAd(AdRequest request);
+    }
+}

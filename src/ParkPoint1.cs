@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class ParkPoint1 : MonoBehaviour {
+	/// <summary>
+	/// Static, so shared by every ParkPoint1; set on Player entry, never cleared here.
+	/// </summary>
+	public static bool count = false;
+	// Use this for initialization
+	void Start () 
+	{
+		Time.timeScale=1;
+
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+	}
+
+	void OnTriggerEnter(Collider other) 
+	{
+		if(other.gameObject.tag == "Player" )
+		{
+			count = true;
+		}
+	}
+}
