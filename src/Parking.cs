@@ -243,42 +243,42 @@ public class Parking : MonoBehaviour
         if (Store.count == 6)
         {
             car6.SetActive(true);
-            Car1MaterialSave = Car5Material;
+            Car1MaterialSave = Car6Material;
         }
         if (Store.count == 7)
         {
             car7.SetActive(true);
-            Car1MaterialSave = Car5Material;
+            Car1MaterialSave = Car7Material;
         }
         if (Store.count == 8)
         {
             car8.SetActive(true);
-            Car1MaterialSave = Car5Material;
+            Car1MaterialSave = Car8Material;
         }
         if (Store.count == 9)
         {
             car9.SetActive(true);
-            Car1MaterialSave = Car5Material;
+            Car1MaterialSave = Car9Material;
         }
         if (Store.count == 9)
         {
             car9.SetActive(true);
-            Car1MaterialSave = Car5Material;
+            Car1MaterialSave = Car9Material;
         }
         if (Store.count == 10)
         {
             car10.SetActive(true);
-            Car1MaterialSave = Car5Material;
+            Car1MaterialSave = Car10Material;
         }
         if (Store.count == 11)
         {
             car11.SetActive(true);
-            Car1MaterialSave = Car5Material;
+            Car1MaterialSave = Car11Material;
         }
         if (Store.count == 12)
         {
             car12.SetActive(true);
-            Car1MaterialSave = Car5Material;
+            Car1MaterialSave = Car12Material;
         }
         // These strings must match exactly the ones written by Butten_Control, Steer_Control and
         // Tilt_Control. If none of the three is stored, RCC_Settings is left unchanged.

@@ -420,7 +420,7 @@ public class Store : MonoBehaviour {
                 select.SetActive(true);
                 price.SetActive(false);
                 prize.text = "";
-                count = 3;
+                count = 4;
             }
             else
             {
@@ -495,7 +495,7 @@ public class Store : MonoBehaviour {
                 select.SetActive(true);
                 price.SetActive(false);
                 prize.text = "";
-                count = 3;
+                count = 5;
             }
             else
             {
@@ -569,7 +569,7 @@ public class Store : MonoBehaviour {
                 purchase.SetActive(false);
                 select.SetActive(true);
                 price.SetActive(false);
-                price.SetActive(false);
+                count = 6;
                 prize.text = "";
             }
             else
@@ -645,7 +645,7 @@ public class Store : MonoBehaviour {
                 select.SetActive(true);
                 price.SetActive(false);
                 prize.text = "";
-                count = 3;
+                count = 7;
             }
             else
             {
@@ -720,7 +720,7 @@ public class Store : MonoBehaviour {
                 select.SetActive(true);
                 price.SetActive(false);
                 prize.text = "";
-                count = 3;
+                count = 8;
             }
             else
             {
@@ -795,7 +795,7 @@ public class Store : MonoBehaviour {
                 select.SetActive(true);
                 price.SetActive(false);
                 prize.text = "";
-                count = 3;
+                count = 9;
             }
             else
             {
@@ -870,7 +870,7 @@ public class Store : MonoBehaviour {
                 select.SetActive(true);
                 price.SetActive(false);
                 prize.text = "";
-                count = 3;
+                count = 10;
             }
             else
             {
@@ -945,7 +945,7 @@ public class Store : MonoBehaviour {
                 select.SetActive(true);
                 price.SetActive(false);
                 prize.text = "";
-                count = 3;
+                count = 11;
             }
             else
             {
@@ -1021,7 +1021,7 @@ public class Store : MonoBehaviour {
                 select.SetActive(true);
                 price.SetActive(false);
                 prize.text = "";
-                count = 3;
+                count = 12;
             }
             else
             {

@@ -111,26 +111,24 @@ public class levelselection : MonoBehaviour {
 		}if(PlayerPrefs.GetInt("lvl19") == 1){
 			lvl_lock20.SetActive(false);
 		}if(PlayerPrefs.GetInt("lvl20") == 1){
-			lvl_lock20.SetActive(false);
-		}if(PlayerPrefs.GetInt("lvl21") == 1){
 			lvl_lock21.SetActive(false);
-		}if(PlayerPrefs.GetInt("lvl22") == 1){
+		}if(PlayerPrefs.GetInt("lvl21") == 1){
 			lvl_lock22.SetActive(false);
-		}if(PlayerPrefs.GetInt("lvl23") == 1){
+		}if(PlayerPrefs.GetInt("lvl22") == 1){
 			lvl_lock23.SetActive(false);
-		}if(PlayerPrefs.GetInt("lvl24") == 1){
+		}if(PlayerPrefs.GetInt("lvl23") == 1){
 			lvl_lock24.SetActive(false);
-		}if(PlayerPrefs.GetInt("lvl25") == 1){
+		}if(PlayerPrefs.GetInt("lvl24") == 1){
 			lvl_lock25.SetActive(false);
-		}if(PlayerPrefs.GetInt("lvl26") == 1){
+		}if(PlayerPrefs.GetInt("lvl25") == 1){
 			lvl_lock26.SetActive(false);
-		}if(PlayerPrefs.GetInt("lvl27") == 1){
+		}if(PlayerPrefs.GetInt("lvl26") == 1){
 			lvl_lock27.SetActive(false);
-		}if(PlayerPrefs.GetInt("lvl28") == 1){
+		}if(PlayerPrefs.GetInt("lvl27") == 1){
 			lvl_lock28.SetActive(false);
-		}if(PlayerPrefs.GetInt("lvl29") == 1){
+		}if(PlayerPrefs.GetInt("lvl28") == 1){
 			lvl_lock29.SetActive(false);
-		}if(PlayerPrefs.GetInt("lvl30") == 1){
+		}if(PlayerPrefs.GetInt("lvl29") == 1){
 			lvl_lock30.SetActive(false);
 		}
 		// Skipped when AdsManager.Instance is absent, so the menu still opens without it.
