@@ -32,6 +32,12 @@ public class GameTests
         return GameObject.Find(name) != null;
     }
 
+    static void Shown(string shown, string hidden)
+    {
+        Assert.True(Active(shown), shown);
+        Assert.False(Active(hidden), hidden);
+    }
+
     static string Text(string name)
     {
         return GameObject.Find(name).GetComponent<Text>().text;
@@ -52,29 +58,23 @@ public class GameTests
     {
         Assert.Equal("Main", Scene());
         Play("click Setting");
-        Assert.True(Active("setting_panel"));
-        Assert.False(Active("mainPanel"));
+        Shown("setting_panel", "mainPanel");
         Play("click Back");
-        Assert.False(Active("setting_panel"));
-        Assert.True(Active("mainPanel"));
+        Shown("mainPanel", "setting_panel");
 
         Play("click sound_On");
         Assert.Equal(0, PlayerPrefs.GetInt("Sound", 1));
         Assert.False(MainMenu.Instance.Sound_Player.isPlaying);
-        Assert.True(Active("sound_off"));
-        Assert.False(Active("sound_on"));
+        Shown("sound_off", "sound_on");
         Play("click Sound_Off");
         Assert.Equal(1, PlayerPrefs.GetInt("Sound", 1));
         Assert.True(MainMenu.Instance.Sound_Player.isPlaying);
-        Assert.True(Active("sound_on"));
-        Assert.False(Active("sound_off"));
+        Shown("sound_on", "sound_off");
 
         Play("click Exit");
-        Assert.True(Active("exitPanel"));
-        Assert.False(Active("mainPanel"));
+        Shown("exitPanel", "mainPanel");
         Play("click No");
-        Assert.False(Active("exitPanel"));
-        Assert.True(Active("mainPanel"));
+        Shown("mainPanel", "exitPanel");
 
         Play("click PlayButton");
         Assert.Equal("Store", Scene());
@@ -107,8 +107,7 @@ public class GameTests
         Play("click Right", "click Select");
         Assert.Equal(4, PlayerPrefs.GetInt("Car"));
         Play("click Mode1", "click Level01", "click Button");
-        Assert.True(Active("car4"));
-        Assert.False(Active("car3"));
+        Shown("car4", "car3");
 
         Play("click Stores", "click Back");
         Assert.Equal("Main", Scene());
@@ -182,8 +181,7 @@ public class GameTests
     {
         ToLevel("Mode1", "Level02");
         Assert.True(Active("car1"));
-        Assert.True(Active("lvl2"));
-        Assert.False(Active("lvl1"));
+        Shown("lvl2", "lvl1");
         Assert.False(Active("car2"));
         Assert.Equal(new Vector3(301.59f, 54.134f, -45.01f), Position("car1"));
         Assert.Equal(270f, GameObject.Find("car1").transform.rotation.eulerAngles.y, 3);
@@ -229,8 +227,7 @@ public class GameTests
         Assert.True(Time.timeScale < 0.001f);
 
         Play("click VideoUnavwailable");
-        Assert.True(Active("video_Unavailable"));
-        Assert.False(Active("video_available"));
+        Shown("video_Unavailable", "video_available");
 
         Play("click Watchvideo");
         Assert.False(Active("WatchVideoToResume"));
@@ -282,8 +279,7 @@ public class GameTests
         Assert.False(RCC_Settings.instance.useSteeringWheelForSteering);
         Assert.True(Active("pause_panel"));
         Play("click Control");
-        Assert.True(Active("Control_Panel"));
-        Assert.False(Active("pause_panel"));
+        Shown("Control_Panel", "pause_panel");
         Play("click Steer_Control");
         Assert.False(RCC_Settings.instance.useAccelerometerForSteering);
         Assert.True(RCC_Settings.instance.useSteeringWheelForSteering);
