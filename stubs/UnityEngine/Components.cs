@@ -88,7 +88,7 @@ namespace UnityEngine
 
     public class Animator : Component
     {
-        internal readonly SortedDictionary<string, bool> bools = new SortedDictionary<string, bool>();
+        readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
 
         public void SetBool(string name, bool value)
         {
