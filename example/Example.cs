@@ -223,7 +223,7 @@ public static class Example
     /// </summary>
     static void Click(string method)
     {
-        foreach (GameObject gameObject in Engine.objects.ToArray())
+        foreach (GameObject gameObject in Engine.objects)
             if (gameObject.activeInHierarchy)
                 foreach (MonoBehaviour script in gameObject.GetComponents<MonoBehaviour>())
                     if (script.enabled && script.GetType().GetMethod(method, Type.EmptyTypes) != null)

@@ -104,7 +104,7 @@ namespace UnityEngine
                 if (behaviour.started && Live(behaviour))
                     Call(behaviour, "Update");
             foreach (Routine routine in routines.ToArray())
-                if (routine.frame < frameCount && clock >= routine.resumeAt - 1e-9 && routines.Contains(routine))
+                if (routine.frame < frameCount && clock >= routine.resumeAt - 1e-9)
                     Step(routine);
             if (pendingLoad >= 0)
                 Load();
