@@ -254,7 +254,7 @@ public static class Example
 
     static void Show()
     {
-        Console.WriteLine(Application.loadedLevelName);
+        Console.WriteLine(Application.loadedLevelName + (AudioListener.pause ? " (audio paused)" : ""));
         foreach (GameObject gameObject in Engine.objects)
             if (gameObject.activeInHierarchy)
                 Console.WriteLine(Describe(gameObject));

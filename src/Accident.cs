@@ -40,7 +40,8 @@ public class Accident : MonoBehaviour
             }
             else
             warning.SetActive(true);
-            // Runs on every hit, so each hit starts its own two-second timer.
+            // Each hit restarts the two-second timer.
+            StopAllCoroutines();
             StartCoroutine(wait());
         }
         

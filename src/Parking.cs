@@ -563,8 +563,9 @@ public class Parking : MonoBehaviour
             player.transform.rotation = Quaternion.Euler(0, 00, 0);
             timer = 121;
         }
+        savetime = timer;
         // time is an int passed by value, so the coroutine counts down its own copy of the level's
-        // starting seconds.
+        // starting seconds. Reset_Position starts it again from savetime.
         StartCoroutine(LevelTimeDisplay(timer));
         // FindGameObjectWithTag only finds active objects. These lookups must therefore come after
         // the chosen lvlN is activated above, or the checkpoints of the level will not be found.
@@ -776,8 +777,8 @@ public class Parking : MonoBehaviour
 
         }
         // A crash is consumed by clearing Accident.acdint. A timeout counts only while check and
-        // failcheck are false. failcheck is cleared only in Start, so a timeout can reach this
-        // block at most once per scene load.
+        // failcheck are false. Start and Reset_Position clear failcheck, so a timeout can reach
+        // this block once per try.
         if (Accident.acdint == true || (TimeOver == true && check == false&& failcheck == false))
             {
 
@@ -802,6 +803,7 @@ public class Parking : MonoBehaviour
     public void Level()
 
     {
+        AudioListener.pause = false;
         ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
         // Levels come in blocks of ten, and each block has its own selection scene.
         if(levelselection.counter >= 1 && levelselection.counter<=10)
@@ -820,6 +822,7 @@ public class Parking : MonoBehaviour
     public void Replay()
 
     {
+        AudioListener.pause = false;
         ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
         // Reloading the scene runs Start again, which rereads levelselection.counter and
         // Store.count.
@@ -832,6 +835,7 @@ public class Parking : MonoBehaviour
     /// </summary>
     public void Next()
     {
+        AudioListener.pause = false;
         ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
         if (levelselection.counter >= 1 && levelselection.counter <= 10)
         {
@@ -880,6 +884,7 @@ public class Parking : MonoBehaviour
     public void Home()
 
     {
+        AudioListener.pause = false;
         ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Application.LoadLevel("Loading");
 
@@ -955,7 +960,8 @@ public class Parking : MonoBehaviour
     {
         yield return new WaitForSeconds(0f);
 
-        // Pauses every AudioListener-driven sound, not only this scene's music.
+        // Pauses every AudioListener-driven sound, not only this scene's music. Next, Replay, Home
+        // and Level clear it; the Store's Start does too.
         AudioListener.pause = true;
         Comp_panel.SetActive(true);
         // Near-frozen time, as in pause, while the complete panel is shown.
@@ -979,11 +985,11 @@ public class Parking : MonoBehaviour
             // Decrements before displaying, so the first text shown is one second below the value
             // passed in.
             time -= 1;
-            if (time % 60 == 0)
+            if (time % 60 == 59)
             {
                 minute -= 1;
             }
-            if (time > 60)
+            if (time >= 60)
                 if (time - ((time / 60) * 60) > 9)
                     TimeDisplay.text = "0" + minute.ToString() + ":" + (time - ((time / 60) * 60)).ToString();
 
@@ -1053,6 +1059,10 @@ public class Parking : MonoBehaviour
         Accident.count = 0;
         timer = savetime;
         check = false;
+        TimeOver = false;
+        failcheck = false;
+        StopAllCoroutines();
+        StartCoroutine(LevelTimeDisplay(timer));
 
         // Undoes the black colour set on the body by the crash path in Update.
         Body.GetComponent<Renderer>().material = Car1MaterialSave;

@@ -111,6 +111,10 @@ public class GameTests
 
         Play("click Stores", "click Back");
         Assert.Equal("Main", Scene());
+
+        PlayerPrefs.SetInt("T6", 1);
+        Play("click PlayButton", "click Right", "click Right", "click Right", "click Right", "click Right", "click Select");
+        Assert.Equal(6, Store.count);
     }
 
     [Fact]
@@ -205,6 +209,10 @@ public class GameTests
         Assert.Equal("200", Text("cointxt"));
         Play("wait 2");
         Assert.Equal(200, PlayerPrefs.GetInt("Totalcoin"));
+
+        Assert.True(AudioListener.pause);
+        Play("click Next");
+        Assert.False(AudioListener.pause);
     }
 
     [Fact]
@@ -232,6 +240,9 @@ public class GameTests
         Play("click Watchvideo");
         Assert.False(Active("WatchVideoToResume"));
         Assert.Equal(Position("Check1"), Position("car7"));
+        Assert.Equal("01:00", Text("TimeDisplay"));
+        Play("wait 59");
+        Assert.False(Active("WatchVideoToResume"));
         Assert.Same(Parking.Instance.Car7Material, GameObject.Find("Body").GetComponent<Renderer>().sharedMaterial);
         Assert.Equal(1f, Time.timeScale);
         Assert.False(GameObject.Find("car7").GetComponent<Rigidbody>().isKinematic);
@@ -249,10 +260,10 @@ public class GameTests
     }
 
     [Fact]
-    public void Timeout_LeadsToTheWatchVideoPanelOnce()
+    public void Timeout_LeadsToTheWatchVideoPanelAndResumeRestartsTheClock()
     {
         ToLevel("Mode1", "Level01");
-        Play("wait 59");
+        Play("enter Check1", "wait 59");
         Assert.False(Active("WatchVideoToResume"));
         Play("wait 3");
         Assert.Equal("00:00", Text("TimeDisplay"));
@@ -261,6 +272,9 @@ public class GameTests
         Play("click Watchvideo", "wait 2");
         Assert.False(Active("WatchVideoToResume"));
         Assert.Equal(1f, Time.timeScale);
+        Assert.Equal("00:58", Text("TimeDisplay"));
+        Play("wait 60");
+        Assert.True(Active("WatchVideoToResume"));
     }
 
     [Fact]

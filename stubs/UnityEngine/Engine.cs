@@ -104,7 +104,7 @@ namespace UnityEngine
                 if (behaviour.started && Live(behaviour))
                     Call(behaviour, "Update");
             foreach (Routine routine in routines.ToArray())
-                if (routine.frame < frameCount && clock >= routine.resumeAt - 1e-9)
+                if (routines.Contains(routine) && routine.frame < frameCount && clock >= routine.resumeAt - 1e-9)
                     Step(routine);
             if (pendingLoad >= 0)
                 Load();
@@ -164,6 +164,11 @@ namespace UnityEngine
             routines.Add(routine);
             Step(routine);
             return new Coroutine();
+        }
+
+        internal static void StopCoroutines(MonoBehaviour owner)
+        {
+            routines.RemoveAll(routine => routine.owner == owner);
         }
 
         static void Step(Routine routine)

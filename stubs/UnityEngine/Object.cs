@@ -163,6 +163,11 @@ namespace UnityEngine
             return StartCoroutine((IEnumerator)Engine.Call(this, methodName));
         }
 
+        public void StopAllCoroutines()
+        {
+            Engine.StopCoroutines(this);
+        }
+
         public static void print(object message)
         {
             Debug.Log(message);
