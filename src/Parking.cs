@@ -127,7 +127,7 @@ public class Parking : MonoBehaviour
     public Material Car10Material;
     public Material Car11Material;
     public Material Car12Material;
-    Material Car1MaterialSave;
+    Material CarMaterialSave;
     int savetime;
     bool check;
     bool failcheck;
@@ -213,72 +213,72 @@ public class Parking : MonoBehaviour
         // Time.timeScale carries over scene loads. Pause, fail and complete all leave it near
         // zero, so every load of this scene resets it to 1.
         Time.timeScale = 1;
-        // Store.count from 1 to 12 selects which car is shown. Car1MaterialSave keeps the material
+        // Store.count from 1 to 12 selects which car is shown. CarMaterialSave keeps the material
         // that Reset_Position puts back on the body after a crash.
         if (Store.count == 1)
         {
             car1.SetActive(true);
-            Car1MaterialSave = Car1Material;
+            CarMaterialSave = Car1Material;
         }
         if (Store.count == 2)
         {
             car2.SetActive(true);
-            Car1MaterialSave = Car2Material;
+            CarMaterialSave = Car2Material;
         }
         if (Store.count == 3)
         {
             car3.SetActive(true);
-            Car1MaterialSave = Car3Material;
+            CarMaterialSave = Car3Material;
         }
         if (Store.count == 4)
         {
             car4.SetActive(true);
-            Car1MaterialSave = Car4Material;
+            CarMaterialSave = Car4Material;
         }
         if (Store.count == 5)
         {
             car5.SetActive(true);
-            Car1MaterialSave = Car5Material;
+            CarMaterialSave = Car5Material;
         }
         if (Store.count == 6)
         {
             car6.SetActive(true);
-            Car1MaterialSave = Car6Material;
+            CarMaterialSave = Car6Material;
         }
         if (Store.count == 7)
         {
             car7.SetActive(true);
-            Car1MaterialSave = Car7Material;
+            CarMaterialSave = Car7Material;
         }
         if (Store.count == 8)
         {
             car8.SetActive(true);
-            Car1MaterialSave = Car8Material;
+            CarMaterialSave = Car8Material;
         }
         if (Store.count == 9)
         {
             car9.SetActive(true);
-            Car1MaterialSave = Car9Material;
+            CarMaterialSave = Car9Material;
         }
         if (Store.count == 9)
         {
             car9.SetActive(true);
-            Car1MaterialSave = Car9Material;
+            CarMaterialSave = Car9Material;
         }
         if (Store.count == 10)
         {
             car10.SetActive(true);
-            Car1MaterialSave = Car10Material;
+            CarMaterialSave = Car10Material;
         }
         if (Store.count == 11)
         {
             car11.SetActive(true);
-            Car1MaterialSave = Car11Material;
+            CarMaterialSave = Car11Material;
         }
         if (Store.count == 12)
         {
             car12.SetActive(true);
-            Car1MaterialSave = Car12Material;
+            CarMaterialSave = Car12Material;
         }
         // These strings must match exactly the ones written by Butten_Control, Steer_Control and
         // Tilt_Control. If none of the three is stored, RCC_Settings is left unchanged.
@@ -1065,7 +1065,7 @@ public class Parking : MonoBehaviour
         StartCoroutine(LevelTimeDisplay(timer));
 
         // Undoes the black colour set on the body by the crash path in Update.
-        Body.GetComponent<Renderer>().material = Car1MaterialSave;
+        Body.GetComponent<Renderer>().material = CarMaterialSave;
         if (Watch_Video_To_Resume.count == 1)
         {
 			Debug.Log ("0000");
@@ -1086,7 +1086,7 @@ public class Parking : MonoBehaviour
         {
             Replay();
         }
-        Car1Material = Car1MaterialSave;
+        Car1Material = CarMaterialSave;
         // Undoes the near-zero time scale set by Wait and makes the rigidbody dynamic again after
         // the crash path froze it.
         Time.timeScale = 1f;
