@@ -4,7 +4,7 @@ public class ParkPoint : MonoBehaviour {
 	/// <summary>
 	/// Static, so shared by every ParkPoint; set on Player entry, never cleared here.
 	/// </summary>
-	public static bool count = false;
+	public static bool entered = false;
 	// Use this for initialization
 	void Start () 
 	{
@@ -20,7 +20,7 @@ public class ParkPoint : MonoBehaviour {
 	{
 		if(other.gameObject.tag == "Player" )
 		{
-			count = true;
+			entered = true;
 		}
 	}
 }

@@ -4,7 +4,7 @@ public class ParkPoint1 : MonoBehaviour {
 	/// <summary>
 	/// Static, so shared by every ParkPoint1; set on Player entry, never cleared here.
 	/// </summary>
-	public static bool count = false;
+	public static bool entered = false;
 	// Use this for initialization
 	void Start () 
 	{
@@ -21,7 +21,7 @@ public class ParkPoint1 : MonoBehaviour {
 	{
 		if(other.gameObject.tag == "Player" )
 		{
-			count = true;
+			entered = true;
 		}
 	}
 }

@@ -4,7 +4,7 @@ public class ParkPoint2 : MonoBehaviour {
 	/// <summary>
 	/// Static, so shared by every ParkPoint2; set on Player entry, never cleared here.
 	/// </summary>
-	public static bool count = false;
+	public static bool entered = false;
 	// Use this for initialization
 	void Start () 
 	{
@@ -22,7 +22,7 @@ public class ParkPoint2 : MonoBehaviour {
 		if(other.gameObject.tag == "Player" )
 		{
 			print("I am in");
-			count = true;
+			entered = true;
 		}
 	}
 }

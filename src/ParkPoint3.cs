@@ -4,7 +4,7 @@ public class ParkPoint3 : MonoBehaviour {
 	/// <summary>
 	/// Static, so shared by every ParkPoint3; set on Player entry, never cleared here.
 	/// </summary>
-	public static bool count = false;
+	public static bool entered = false;
 	// Use this for initialization
 	void Start () 
 	{
@@ -21,7 +21,7 @@ public class ParkPoint3 : MonoBehaviour {
 		if(other.gameObject.tag == "Player" )
 		{
 			print("i am parkpoint");
-			count = true;
+			entered = true;
 		}
 	}
 }

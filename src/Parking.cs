@@ -586,7 +586,7 @@ public class Parking : MonoBehaviour
         // Each frame takes 0.008 off fillAmount, so a full meter of 1 empties after 125 frames of
         // unbroken parking. Leaving any point refills it by 0.008 per frame, and Image clamps
         // fillAmount to the range 0 to 1.
-        if (ParkPoint.count == true && ParkPoint1.count == true && ParkPoint2.count == true && ParkPoint3.count == true)
+        if (ParkPoint.entered == true && ParkPoint1.entered == true && ParkPoint2.entered == true && ParkPoint3.entered == true)
         {
             
             print("park");
@@ -612,10 +612,10 @@ public class Parking : MonoBehaviour
             // Clearing the four flags sends the next frame into the refill branch, which lifts
             // fillAmount above 0. That keeps the win block, with its save and 200-coin payout,
             // from running again on the next frame.
-            ParkPoint.count = false;
-            ParkPoint1.count = false;
-            ParkPoint2.count = false;
-            ParkPoint3.count = false;
+            ParkPoint.entered = false;
+            ParkPoint1.entered = false;
+            ParkPoint2.entered = false;
+            ParkPoint3.entered = false;
 			Debug.Log (levelselection.counter);
 
             if (levelselection.counter == 1)

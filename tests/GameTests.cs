@@ -12,7 +12,7 @@ public class GameTests
     {
         Example.StartUp();
         // Statics of the scripts outlive a start, as they would a scene load.
-        ParkPoint.count = ParkPoint1.count = ParkPoint2.count = ParkPoint3.count = false;
+        ParkPoint.entered = ParkPoint1.entered = ParkPoint2.entered = ParkPoint3.entered = false;
         Store.reward1 = 0;
     }
 
