@@ -7,7 +7,7 @@ public class Controls : MonoBehaviour {
 	public AudioSource Sound_Player;
 	private static Controls instance;
 	public AudioClip click;
-	GameObject ausioSource;
+	GameObject audioSource;
 
 	public static Controls Instance
 	{
@@ -42,24 +42,24 @@ public class Controls : MonoBehaviour {
 
 			// Looked up every frame; the button handlers play their click through whatever object
 			// named Click is found.
-			ausioSource = GameObject.Find("Click");
+			audioSource = GameObject.Find("Click");
 		}
 	public void Button()
 	{   
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		// The Control key holds one of three exact strings: Buton, Stering or tilt.
 		PlayerPrefs.SetString("Control","Buton");
 		StartCoroutine(loading());
 	}
 	public void Steering()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		PlayerPrefs.SetString("Control","Stering");
 		StartCoroutine(loading());
 	}
 	public void Tilt()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		PlayerPrefs.SetString("Control","tilt");
 		StartCoroutine(loading());
 	}
@@ -73,7 +73,7 @@ public class Controls : MonoBehaviour {
 	}
 	public void back()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel("Mode selection");
 	}
 

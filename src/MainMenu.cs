@@ -7,7 +7,7 @@ public class MainMenu : MonoBehaviour
 	public 	GameObject exitPanel,Loading,mainPanel,sound_on,sound_off,setting_panel;
 	public AudioSource Sound_Player;
 	public AudioClip click;
-	GameObject ausioSource;
+	GameObject audioSource;
 	private static MainMenu instance;
 	public static MainMenu Instance
 	{
@@ -28,7 +28,7 @@ public class MainMenu : MonoBehaviour
 		// Update is called once per frame
 		void Update ()
 		{
-			ausioSource = GameObject.Find("Click");
+			audioSource = GameObject.Find("Click");
 		// Polled every frame so music and the on/off icons follow the saved Sound value; values
 		// other than 0 or 1 change nothing.
 		if(PlayerPrefs.GetInt("Sound",1) == 0)
@@ -50,7 +50,7 @@ public class MainMenu : MonoBehaviour
 	
 		public void PlayButton ()
 		{   
-			ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+			audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 			// Scene index 2 depends on the build order; reordering scenes changes what this opens.
 			Application.LoadLevel(2);   //store ki baat
 			Loading.SetActive (true);
@@ -58,40 +58,40 @@ public class MainMenu : MonoBehaviour
 
 		public void Rate ()
 		{
-			ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+			audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 			Application.OpenURL ("https://play.google.com/store/apps/details?id=com.example.app");
 		}
 		public void More ()
 		{
-			ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+			audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 			Application.OpenURL ("https://play.google.com/store/apps/developer?id=Example+Studio");
 		}
 		public void Exit ()
 		{
-			ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+			audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 			mainPanel.SetActive (false);
 			exitPanel.SetActive (true);
 		}
 		public void Yes ()   //Exit script
 		{
-			ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+			audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 			Application.Quit ();
 		}
 	public void store()
 	{     
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel(2);
 	}
 	public void back()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		// Index 0 is the first scene in the build order.
 		Application.LoadLevel(0);
 	}
 
 		public void No ()
 		{
-			ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+			audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 			mainPanel.SetActive (true);
 			exitPanel.SetActive (false);
 		}
@@ -104,7 +104,7 @@ public void sound_On()
 	sound_off.SetActive(true);	
 	PlayerPrefs.SetInt("Sound",0);
 	Sound_Player.Stop();
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 }
 
 	public void Sound_Off()
@@ -114,20 +114,20 @@ public void sound_On()
 		sound_off.SetActive(false);
 		Sound_Player.Play();
 		PlayerPrefs.SetInt("Sound",1);
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 	}
 
 	public void Setting()
 	{
 		mainPanel.SetActive(false);
 		setting_panel.SetActive(true);
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 	}
 
 	public void Back()
 	{
 		mainPanel.SetActive(true);
 		setting_panel.SetActive(false);
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 	}
 }

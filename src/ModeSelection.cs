@@ -5,7 +5,7 @@ public class ModeSelection : MonoBehaviour {
 	public AudioSource Sound_Player;
 	private static ModeSelection instance;
 	public AudioClip click;
-	GameObject ausioSource;
+	GameObject audioSource;
 
 	public static ModeSelection Instance
 	{
@@ -37,27 +37,27 @@ public class ModeSelection : MonoBehaviour {
 		void Update ()
 		{
 			// Refreshed each frame; the mode buttons play their click through this object.
-			ausioSource = GameObject.Find("Click");
+			audioSource = GameObject.Find("Click");
 		}
 	public void Mode1()
 	{
 		Application.LoadLevel("Level Selection");
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 	}
 	public void Mode2()
 	{
 		Application.LoadLevel("Level Selection 1");
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 	}
 	public void Mode3()
 	{
 		Application.LoadLevel("Level Selection 2");
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 	}
 	public void back()
 	{
 		// Back goes to the Store scene by name.
 		Application.LoadLevel("Store");
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 	}
 }

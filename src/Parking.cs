@@ -579,9 +579,9 @@ public class Parking : MonoBehaviour
         // Body is looked up again every frame, so it follows whichever active object carries the
         // "Player" tag.
         Body = GameObject.FindGameObjectWithTag("Player");
-        // The click handlers use ausioSource, which is assigned only here. A button press
+        // The click handlers use audioSource, which is assigned only here. A button press
         // therefore needs at least one earlier Update that found an active object named "Click".
-        ausioSource = GameObject.Find("Click");
+        audioSource = GameObject.Find("Click");
         // The win meter drains only while all four ParkPoint flags are true in the same frame.
         // Each frame takes 0.008 off fillAmount, so a full meter of 1 empties after 125 frames of
         // unbroken parking. Leaving any point refills it by 0.008 per frame, and Image clamps
@@ -797,14 +797,14 @@ public class Parking : MonoBehaviour
     public void Stores()
 
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Application.LoadLevel("Store");
     }
     public void Level()
 
     {
         AudioListener.pause = false;
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         // Levels come in blocks of ten, and each block has its own selection scene.
         if(levelselection.counter >= 1 && levelselection.counter<=10)
         {
@@ -823,7 +823,7 @@ public class Parking : MonoBehaviour
 
     {
         AudioListener.pause = false;
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         // Reloading the scene runs Start again, which rereads levelselection.counter and
         // Store.count.
         Application.LoadLevel(Application.loadedLevel);
@@ -836,7 +836,7 @@ public class Parking : MonoBehaviour
     public void Next()
     {
         AudioListener.pause = false;
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         if (levelselection.counter >= 1 && levelselection.counter <= 10)
         {
             if (levelselection.counter == 10)
@@ -885,7 +885,7 @@ public class Parking : MonoBehaviour
 
     {
         AudioListener.pause = false;
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Application.LoadLevel("Loading");
 
     }
@@ -893,7 +893,7 @@ public class Parking : MonoBehaviour
     public void Rate()
 
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.app");
     }
     /// <summary>
@@ -902,7 +902,7 @@ public class Parking : MonoBehaviour
     public void pause()
 
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click); 
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click); 
         pause_panel.SetActive(true);
         rcc_canvas.SetActive(false);
 
@@ -928,7 +928,7 @@ public class Parking : MonoBehaviour
   
     public void Camera()
 
-    { ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+    { audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         // Cycles RCC camera, then cam_1, then cam_2, then back to RCC. If none of the three is
         // active, a press changes nothing.
         if (camRcc.activeInHierarchy == true)
@@ -1036,7 +1036,7 @@ public class Parking : MonoBehaviour
     public void Watchvideo()
     {
 
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         AdsManager.Instance.Vunglerewarded2();
     }
@@ -1045,7 +1045,7 @@ public class Parking : MonoBehaviour
     /// </summary>
     public void VideoUnavwailable()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         video_Unavailable.SetActive(true);
         video_available.SetActive(false);
     }
@@ -1097,7 +1097,7 @@ public class Parking : MonoBehaviour
      
     }
    public AudioClip click;
-    GameObject ausioSource;
+    GameObject audioSource;
 
 
 }

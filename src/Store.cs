@@ -83,7 +83,7 @@ public class Store : MonoBehaviour {
 
     private static Store instance;
     public AudioClip click;
-    private GameObject ausioSource;
+    private GameObject audioSource;
     /// <summary>
     /// Null until Start has run on a Store, and it points at the most recently started one.
     /// </summary>
@@ -125,7 +125,7 @@ public class Store : MonoBehaviour {
     {
         // Button handlers use this reference. If no object named "Click" exists, or Update has not
         // run before a button is pressed, their PlayOneShot calls throw.
-        ausioSource = GameObject.Find("Click");
+        audioSource = GameObject.Find("Click");
         // GetInt returns 0 when the key is missing, so a new player starts at 0 coins.
         coin = PlayerPrefs.GetInt("Totalcoin");
         coin += reward1;
@@ -1042,7 +1042,7 @@ public class Store : MonoBehaviour {
         // The scene named here must be included in the build settings, or loading fails at
         // runtime.
         Application.LoadLevel("Mode selection");
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
     }
     /// <summary>
     /// The bounds test runs before the decrement. Keeping counter in 1..12 therefore relies on
@@ -1051,7 +1051,7 @@ public class Store : MonoBehaviour {
     public void Left() {
         if (counter >= 1 && counter <= 12) { 
             counter--; }
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
     }
     /// <summary>
     /// Relies on Update hiding the right arrow on car 12 to keep counter within 12.
@@ -1059,7 +1059,7 @@ public class Store : MonoBehaviour {
     public void Right() {
         if (counter >= 1 && counter <= 12) { 
             counter++; }
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
     }
     /// <summary>
     /// Charges the price for the car on screen and sets its "T" flag. The prices here must match
@@ -1067,7 +1067,7 @@ public class Store : MonoBehaviour {
     /// player buy the same car twice.
     /// </summary>
     public void Purchase() {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         if (counter == 2)
         {
             // The check reads the saved balance alone, so coins held only in reward1 do not count
@@ -1258,7 +1258,7 @@ public class Store : MonoBehaviour {
     /// Plays the click and goes back to the "Main" scene, which must be in the build settings.
     /// </summary>
     public void Back() {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Application.LoadLevel("Main");
     }
     /// <summary>
@@ -1284,7 +1284,7 @@ public class Store : MonoBehaviour {
     /// </summary>
     public void watchvideo()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         AdsManager.Instance.Vunglerewarded();
     }
 }

@@ -48,7 +48,7 @@ public class levelselection : MonoBehaviour {
 	/// </summary>
 	private static levelselection instance;
 	public AudioClip click;
-	private GameObject ausioSource;
+	private GameObject audioSource;
 
 	public static levelselection Instance
 	{
@@ -144,12 +144,12 @@ public class levelselection : MonoBehaviour {
 
 		// Looked up every frame; Back and the LevelNN handlers throw if no object named "Click"
 		// with an AudioSource exists when a button is pressed.
-		ausioSource = GameObject.Find("Click");
+		audioSource = GameObject.Find("Click");
 	}
 
 	public void Back(){
 
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 		Application.LoadLevel("Store");
 	}
@@ -162,7 +162,7 @@ public class levelselection : MonoBehaviour {
 		
 	StartCoroutine(Wait());
 	counter = 1;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -170,7 +170,7 @@ public class levelselection : MonoBehaviour {
 
 	StartCoroutine(Wait());
 	counter = 2;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -178,7 +178,7 @@ public class levelselection : MonoBehaviour {
 	
 	StartCoroutine(Wait());
 	counter = 3;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -186,7 +186,7 @@ public class levelselection : MonoBehaviour {
 
 	StartCoroutine(Wait());
 	counter = 4;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -194,7 +194,7 @@ public class levelselection : MonoBehaviour {
 
 	StartCoroutine(Wait());
 	counter = 5;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -202,7 +202,7 @@ public class levelselection : MonoBehaviour {
 
 	StartCoroutine(Wait());
 	counter = 6;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -210,7 +210,7 @@ public class levelselection : MonoBehaviour {
 	
 	StartCoroutine(Wait());
 	counter = 7;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -218,7 +218,7 @@ public class levelselection : MonoBehaviour {
 	
 	StartCoroutine(Wait());
 	counter = 8;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -226,7 +226,7 @@ public class levelselection : MonoBehaviour {
 	
 	StartCoroutine(Wait());
 	counter = 9;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -234,7 +234,7 @@ public class levelselection : MonoBehaviour {
 	
 	StartCoroutine(Wait());
 	counter = 10;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -242,7 +242,7 @@ public class levelselection : MonoBehaviour {
 
 	StartCoroutine(Wait());
 	counter = 11;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -250,7 +250,7 @@ public class levelselection : MonoBehaviour {
 
 	StartCoroutine(Wait());
 	counter = 12;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -258,7 +258,7 @@ public class levelselection : MonoBehaviour {
 	
 	StartCoroutine(Wait());
 	counter = 13;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -266,7 +266,7 @@ public class levelselection : MonoBehaviour {
 	
 	StartCoroutine(Wait());
 	counter = 14;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -274,7 +274,7 @@ public class levelselection : MonoBehaviour {
 
 	StartCoroutine(Wait());
 	counter = 15;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -282,7 +282,7 @@ public class levelselection : MonoBehaviour {
 
 	StartCoroutine(Wait());
 	counter = 16;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -290,7 +290,7 @@ public class levelselection : MonoBehaviour {
 	
 	StartCoroutine(Wait());
 	counter = 17;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -298,7 +298,7 @@ public class levelselection : MonoBehaviour {
 
 	StartCoroutine(Wait());
 	counter = 18;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -306,7 +306,7 @@ public class levelselection : MonoBehaviour {
 	
 	StartCoroutine(Wait());
 	counter = 19;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -314,7 +314,7 @@ public class levelselection : MonoBehaviour {
 
 	StartCoroutine(Wait());
 	counter = 20;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -322,7 +322,7 @@ public class levelselection : MonoBehaviour {
 	
 	StartCoroutine(Wait());
 	counter = 21;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -330,7 +330,7 @@ public class levelselection : MonoBehaviour {
 
 	StartCoroutine(Wait());
 	counter = 22;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -338,7 +338,7 @@ public class levelselection : MonoBehaviour {
 
 	StartCoroutine(Wait());
 	counter = 23;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -346,7 +346,7 @@ public class levelselection : MonoBehaviour {
 
 	StartCoroutine(Wait());
 	counter = 24;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -354,7 +354,7 @@ public class levelselection : MonoBehaviour {
 
 	StartCoroutine(Wait());
 	counter = 25;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -362,7 +362,7 @@ public class levelselection : MonoBehaviour {
 
 	StartCoroutine(Wait());
 	counter = 26;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -370,7 +370,7 @@ public class levelselection : MonoBehaviour {
 
 	StartCoroutine(Wait());
 	counter = 27;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -378,7 +378,7 @@ public class levelselection : MonoBehaviour {
 
 	StartCoroutine(Wait());
 	counter = 28;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -386,7 +386,7 @@ public class levelselection : MonoBehaviour {
 
 	StartCoroutine(Wait());
 	counter = 29;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
@@ -394,7 +394,7 @@ public class levelselection : MonoBehaviour {
 
 	StartCoroutine(Wait());
 	counter = 30;
-	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 	}
 
