@@ -8,9 +8,6 @@ public class ColorPicket : MonoBehaviour
    public Color NewColor;
    public Material[] matsToColor;
     public int curObj;
-    public ColorPicket()
-    {
-    }
    // Use this for initialization
    void Start()
     {
